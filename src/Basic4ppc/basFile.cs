@@ -121,8 +121,8 @@ namespace Dbasic
 
 				cPPC = "true";
 
-				if (b4pdir.StartsWith(@"file:\")){
-					b4pdir = b4pdir.Remove(0, 6);
+				if (b4pdir.StartsWith(@"file:\") || b4pdir.StartsWith("file:/")){
+					b4pdir = b4pdir.Remove(0, b4pdir[5] == '/' ? 5 : 6);
 					if (System.Environment.OSVersion.Platform != System.PlatformID.WinCE){
 						cPPC = "false";
 					}
