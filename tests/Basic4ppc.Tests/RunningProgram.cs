@@ -98,8 +98,6 @@ namespace Basic4ppc.Tests
 
 		public bool Visible(string form) { return (bool)On(() => Control(form).Visible); }
 
-		public bool Running { get { return thread.IsAlive; } }
-
 		public void WaitForExit() { Assert.True(thread.Join(10000)); }
 
 		public void Dispose()
