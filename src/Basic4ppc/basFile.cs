@@ -1413,7 +1413,7 @@ namespace Dbasic
 							predicate0 = true;
 							break;
 						}
-						__main_table1.AddRow(t1, ((t2 = var__main_his_comp[(1)]) == null ? "" : t2), ((t3 = var__main_his_comp[(3)]) == null ? "" : t3), ((t4 = var__main_his_comp[(4)]) == null ? "" : t4), "0", ((t5 = var__main_his_comp[(2)]) == null ? "" : t5), "0", ((t6 = var__main_his_comp[(5)]) == null ? "" : t6), "0", "0", ((t7 = var__main_his_comp[(6)]) == null ? "" : t7), "0", "0");
+						if (var__main_his_comp.Length >= 7) __main_table1.AddRow(t1, ((t2 = var__main_his_comp[(1)]) == null ? "" : t2), ((t3 = var__main_his_comp[(3)]) == null ? "" : t3), ((t4 = var__main_his_comp[(4)]) == null ? "" : t4), "0", ((t5 = var__main_his_comp[(2)]) == null ? "" : t5), "0", ((t6 = var__main_his_comp[(5)]) == null ? "" : t6), "0", "0", ((t7 = var__main_his_comp[(6)]) == null ? "" : t7), "0", "0");
 						strLine = (strLine=((System.IO.StreamReader)htStreams["_main_c2"]).ReadLine())==null ? "@eof@" : strLine; 
 					}
 					if (htStreams.Contains("_main_c2")) {

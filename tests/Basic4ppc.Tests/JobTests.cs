@@ -126,7 +126,7 @@ namespace Basic4ppc.Tests
 		[Fact]
 		public void Payments_ListEveryPaymentAndImportStatHisOnce()
 		{
-			File.WriteAllLines(DataFile("stat.his"), new[] { "Е 1.5.2010 0.5 10 20 10 5", "В 2.5.2010 3 1 4 3 9" });
+			File.WriteAllLines(DataFile("stat.his"), new[] { "Е 1.5.2010 0.5 10 20 10 5", "", "В 2.5.2010 3 1 4 3 9" });
 			var p = Start();
 			p.Click("__main_button3");
 
