@@ -48,9 +48,11 @@ namespace Dbasic.EnhancedControls
 		}
 		//draws on the form's background: a line, a frame or a filled box
 		public void line(Graphics g, int x1, int y1, int x2, int y2, Color color, bool box, bool fill){
-			if (box && fill) g.FillRectangle(new SolidBrush(color), x1, y1, x2 - x1, y2 - y1);
-			else if (box) g.DrawRectangle(new Pen(color), x1, y1, x2 - x1, y2 - y1);
-			else g.DrawLine(new Pen(color), x1, y1, x2, y2);
+			using (SolidBrush brush = new SolidBrush(color)) using (Pen pen = new Pen(color)){
+				if (box && fill) g.FillRectangle(brush, x1, y1, x2 - x1, y2 - y1);
+				else if (box) g.DrawRectangle(pen, x1, y1, x2 - x1, y2 - y1);
+				else g.DrawLine(pen, x1, y1, x2, y2);
+			}
 			Invalidate();
 		}
 		//the first form shown is the program's main form, which b4p runs
