@@ -31,6 +31,10 @@ namespace Dbasic.EnhancedControls
 			CellClick += delegate(object sender, DataGridViewCellEventArgs e){
 				if (e.RowIndex >= 0) ((b4p.del2)b4p.htSubs[subName])(Columns[e.ColumnIndex].Name, e.RowIndex.ToString(b4p.cul));
 			};
+			//and the keys that move the selection in the table
+			SelectionChanged += delegate {
+				if (Focused && CurrentCell != null && MouseButtons == MouseButtons.None) ((b4p.del2)b4p.htSubs[subName])(Columns[CurrentCell.ColumnIndex].Name, CurrentCell.RowIndex.ToString(b4p.cul));
+			};
 		}
 		public void AddCol(Type type, string colName, int width, bool option){
 			dataTable.Columns.Add(colName, type);
