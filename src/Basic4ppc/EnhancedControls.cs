@@ -48,9 +48,9 @@ namespace Dbasic.EnhancedControls
 		}
 		//draws on the form's background: a line, a frame or a filled box
 		public void line(Graphics g, int x1, int y1, int x2, int y2, Color color, bool box, bool fill){
-			using (SolidBrush brush = new SolidBrush(color)) using (Pen pen = new Pen(color)){
-				if (box && fill) g.FillRectangle(brush, x1, y1, x2 - x1, y2 - y1);
-				else if (box) g.DrawRectangle(pen, x1, y1, x2 - x1, y2 - y1);
+			if (box && fill) using (SolidBrush brush = new SolidBrush(color)) g.FillRectangle(brush, x1, y1, x2 - x1, y2 - y1);
+			else using (Pen pen = new Pen(color)){
+				if (box) g.DrawRectangle(pen, x1, y1, x2 - x1, y2 - y1);
 				else g.DrawLine(pen, x1, y1, x2, y2);
 			}
 			Invalidate();
