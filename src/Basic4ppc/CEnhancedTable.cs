@@ -28,12 +28,13 @@ namespace Dbasic.EnhancedControls
 		public void AddEvents(){ b4p.CEnhancedObject.AddEvents(this, name, "selectionchanged"); }
 		//the sub gets the column name and the row that the user selects
 		public void AddRunTimeEvent(string eventName, string subName){
+			Action<int, int> select = (col, row) => ((b4p.del2)b4p.htSubs[subName])(Columns[col].Name, row.ToString(b4p.cul));
 			CellClick += delegate(object sender, DataGridViewCellEventArgs e){
-				if (e.RowIndex >= 0) ((b4p.del2)b4p.htSubs[subName])(Columns[e.ColumnIndex].Name, e.RowIndex.ToString(b4p.cul));
+				if (e.RowIndex >= 0) select(e.ColumnIndex, e.RowIndex);
 			};
 			//and the keys that move the selection in the table
 			SelectionChanged += delegate {
-				if (Focused && CurrentCell != null && MouseButtons == MouseButtons.None) ((b4p.del2)b4p.htSubs[subName])(Columns[CurrentCell.ColumnIndex].Name, CurrentCell.RowIndex.ToString(b4p.cul));
+				if (Focused && CurrentCell != null && MouseButtons == MouseButtons.None) select(CurrentCell.ColumnIndex, CurrentCell.RowIndex);
 			};
 		}
 		public void AddCol(Type type, string colName, int width, bool option){
